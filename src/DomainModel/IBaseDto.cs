@@ -1,0 +1,9 @@
+namespace EasyLink.Core.DomainModel
+{
+    /// <summary>
+    /// Marks the data-transfer objects that the web service returns.
+    /// </summary>
+    public interface IBaseDto
+    {
+    }
+}
