@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EasyLink.Core.Tests
 {
-    public class JobTests
+    public class DtoJsonTests
     {
         private static T RoundTrip<T>(T value) => JsonSerializer.Deserialize<T>(JsonSerializer.Serialize(value));
 
